@@ -45,7 +45,7 @@ namespace FishMod
 
             // Removes the creature only when it lies within the player's picking range, measured
             // from the eye position, and its properties define netCaughtItemCode.
-            if (!((entityById.Pos.DistanceTo(fromPlayer.Entity.Pos.XYZ.Add(fromPlayer.Entity.LocalEyePos)) > fromPlayer.WorldData.PickingRange) && entityById != null) && ((entityById.Properties.Attributes?["netCaughtItemCode"].Exists) ?? false))
+            if (!(entityById.Pos.DistanceTo(fromPlayer.Entity.Pos.XYZ.Add(fromPlayer.Entity.LocalEyePos)) > fromPlayer.WorldData.PickingRange) && (entityById.Properties.Attributes?["netCaughtItemCode"].Exists ?? false))
             {
                 entityById.Die(EnumDespawnReason.Expire, null);
             }
